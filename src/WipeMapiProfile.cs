@@ -1,0 +1,93 @@
+using System;
+using System.Data;
+using System.Windows.Forms;
+using Microsoft.Win32;
+
+namespace cylabex.wipemapiprofile
+{
+    public partial class WipeMapiProfile : Form
+    {
+        public WipeMapiProfile()
+        {
+            InitializeComponent();
+            Statusbox.Text = "Wait for Action";
+        }
+
+        public void Main()
+        {
+
+        }
+
+        private void btn_wipe_Click(object sender, EventArgs e)
+        {
+            Statusbox.Text = "Wipe started";
+
+            // delete Profile
+            string ProfileKey = @"Software\Microsoft\Windows NT\CurrentVersion\Windows Messaging Subsystem\Profiles";
+            
+            // Each step has its own try so a failed profile delete still lets the first-run marker
+            // be cleared.
+            try
+            {
+                Statusbox.Text += "\r\nProfileKey";
+
+                // Checked first because DeleteSubKeyTree throws when the key is missing, which
+                // would report a failure instead of "not found".
+                if (Registry.CurrentUser.OpenSubKey(ProfileKey) != null)
+                {
+                    Statusbox.Text += " Delete"; 
+                    Registry.CurrentUser.DeleteSubKeyTree(ProfileKey);
+                    Statusbox.Text += " Successful";
+
+                } else 
+                {
+                    Statusbox.Text += " not found";
+                }
+
+            } catch (Exception)
+            {
+                Statusbox.Text += " Delete FAILED";
+            }
+
+            // Trigger First Run
+            Statusbox.Text += "\r\nAutoRunKey";
+            string AutoKey = @"Software\Microsoft\Office\14.0\Outlook\Setup";
+            string FirstRun = "First-Run";
+
+            try
+            {
+                // If the Setup key is absent, OpenSubKey returns null and GetValue throws; the
+                // catch then reports "Delete FAILED" rather than "not found".
+                if (Registry.CurrentUser.OpenSubKey(AutoKey).GetValue(FirstRun) != null)
+                {
+                    Statusbox.Text += " Delete";
+                    // The key is reopened writable here because the handle opened for the check
+                    // above is read-only and would reject DeleteValue.
+                    Registry.CurrentUser.OpenSubKey(AutoKey, true).DeleteValue(FirstRun);
+                    Statusbox.Text += " Successful";
+                }
+                else {
+                    Statusbox.Text += " not found";
+                }
+
+            } catch (Exception)
+            {
+                Statusbox.Text += " Delete FAILED";
+            }
+
+            Statusbox.Text += "\r\nWipe finished";
+        }
+
+        private void Description_Click(object sender, EventArgs e)
+        {
+
+        }
+
+        private void btn_Exit_Click(object sender, EventArgs e)
+        {
+            Application.Exit();
+        }
+
+        
+    }
+}
