@@ -13,9 +13,10 @@ namespace cylabex.wipemapiprofile
             Statusbox.Text = "Wait for Action";
         }
 
-        public void Main()
+        [STAThread]
+        public static void Main()
         {
-
+            Application.Run(new WipeMapiProfile());
         }
 
         private void btn_wipe_Click(object sender, EventArgs e)
@@ -56,9 +57,7 @@ namespace cylabex.wipemapiprofile
 
             try
             {
-                // If the Setup key is absent, OpenSubKey returns null and GetValue throws; the
-                // catch then reports "Delete FAILED" rather than "not found".
-                if (Registry.CurrentUser.OpenSubKey(AutoKey).GetValue(FirstRun) != null)
+                if (Registry.CurrentUser.OpenSubKey(AutoKey)?.GetValue(FirstRun) != null)
                 {
                     Statusbox.Text += " Delete";
                     // The key is reopened writable here because the handle opened for the check
