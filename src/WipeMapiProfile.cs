@@ -34,15 +34,18 @@ namespace cylabex.wipemapiprofile
 
                 // Checked first because DeleteSubKeyTree throws when the key is missing, which
                 // would report a failure instead of "not found".
-                if (Registry.CurrentUser.OpenSubKey(ProfileKey) != null)
+                using (RegistryKey Profile = Registry.CurrentUser.OpenSubKey(ProfileKey))
                 {
-                    Statusbox.Text += " Delete"; 
-                    Registry.CurrentUser.DeleteSubKeyTree(ProfileKey);
-                    Statusbox.Text += " Successful";
+                    if (Profile != null)
+                    {
+                        Statusbox.Text += " Delete"; 
+                        Registry.CurrentUser.DeleteSubKeyTree(ProfileKey);
+                        Statusbox.Text += " Successful";
 
-                } else 
-                {
-                    Statusbox.Text += " not found";
+                    } else 
+                    {
+                        Statusbox.Text += " not found";
+                    }
                 }
 
             } catch (Exception)
@@ -57,16 +60,22 @@ namespace cylabex.wipemapiprofile
 
             try
             {
-                if (Registry.CurrentUser.OpenSubKey(AutoKey)?.GetValue(FirstRun) != null)
+                using (RegistryKey Setup = Registry.CurrentUser.OpenSubKey(AutoKey))
                 {
-                    Statusbox.Text += " Delete";
-                    // The key is reopened writable here because the handle opened for the check
-                    // above is read-only and would reject DeleteValue.
-                    Registry.CurrentUser.OpenSubKey(AutoKey, true).DeleteValue(FirstRun);
-                    Statusbox.Text += " Successful";
-                }
-                else {
-                    Statusbox.Text += " not found";
+                    if (Setup?.GetValue(FirstRun) != null)
+                    {
+                        Statusbox.Text += " Delete";
+                        // The key is reopened writable here because the handle opened for the check
+                        // above is read-only and would reject DeleteValue.
+                        using (RegistryKey WritableSetup = Registry.CurrentUser.OpenSubKey(AutoKey, true))
+                        {
+                            WritableSetup.DeleteValue(FirstRun);
+                        }
+                        Statusbox.Text += " Successful";
+                    }
+                    else {
+                        Statusbox.Text += " not found";
+                    }
                 }
 
             } catch (Exception)
